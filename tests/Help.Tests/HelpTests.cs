@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Input;
 using Pegasus.Client.Core.Resources.Localization;
-using Pegasus.Client.Modules.Help;
 using Pegasus.Client.Modules.Help.WpfPDFViewer;
 using Prism.Ioc;
 using Prism.Regions;
@@ -71,11 +70,9 @@ namespace Pegasus.Client.Modules.Help.Tests
         [Fact]
         public void HelpModule_RegistersHelpHomeForNavigation()
         {
-            Shell registry = new Shell();
+            new HelpModule().RegisterTypes(shell);
 
-            new HelpModule().RegisterTypes(registry);
-
-            Assert.Equal(new[] { "HelpHome" }, registry.Navigations);
+            Assert.Equal(new[] { "HelpHome" }, shell.Navigations);
         }
 
         /// <summary>
