@@ -73,7 +73,7 @@ namespace Pegasus.Client.Modules.Help
                 logger.LogInformation(Strings.UserManualIsNotFoundPleaseDownloadItOnline + " " + userGuideOnline);
             }
         }       
-        private void ShowSaveFileDialog(string origianlFile)
+        private void ShowSaveFileDialog(string originalFile)
         {
             System.Windows.Forms.SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             saveFileDialog.Filter = @"PDF(*.pdf)|*.pdf";
@@ -82,12 +82,12 @@ namespace Pegasus.Client.Modules.Help
             saveFileDialog.FileName = "nanodrop-one-user-guide-EN-309102.pdf";
             if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                if (origianlFile.StartsWith("file"))
+                if (originalFile.StartsWith("file"))
                 {
-                   origianlFile= origianlFile.Remove(0, 8);
+                   originalFile= originalFile.Remove(0, 8);
                 }
                 string savedFile = saveFileDialog.FileName.ToString();
-                File.Copy(origianlFile, savedFile, true);
+                File.Copy(originalFile, savedFile, true);
             }
         }
         private bool CallNativeAdobeReader(string userGuidePath)
