@@ -86,7 +86,7 @@ namespace Pegasus.Client.Modules.Help
                 {
                    originalFile= originalFile.Remove(0, 8);
                 }
-                string savedFile = saveFileDialog.FileName.ToString();
+                string savedFile = saveFileDialog.FileName;
                 File.Copy(originalFile, savedFile, true);
             }
         }
